@@ -1,0 +1,12 @@
+namespace Manager.Model.Enums
+{
+    /// <summary>
+    /// Mirrors DisbursementStatus member for member; keep both aligned when editing.
+    /// </summary>
+    public enum BillableTimeStatus
+    {
+        Uninvoiced,
+        Invoiced,
+        WrittenOff
+    }
+}

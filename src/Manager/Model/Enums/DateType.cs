@@ -1,0 +1,11 @@
+namespace Manager.Model.Enums
+{
+    /// <summary>
+    /// Today is zero, so unset dates default to the current day.
+    /// </summary>
+    public enum DateType
+    {
+        Today,
+        Custom
+    }
+}

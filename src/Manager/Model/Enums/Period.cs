@@ -1,0 +1,11 @@
+namespace Manager.Model.Enums
+{
+    /// <summary>
+    /// Month is zero and the default period; values are positional.
+    /// </summary>
+    public enum Period
+    {
+        Month,
+        Week
+    }
+}

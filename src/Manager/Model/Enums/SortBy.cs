@@ -1,0 +1,11 @@
+namespace Manager.Model.Enums
+{
+    /// <summary>
+    /// Total is zero and the default sort; append new keys last.
+    /// </summary>
+    public enum SortBy
+    {
+        Total,
+        Name
+    }
+}

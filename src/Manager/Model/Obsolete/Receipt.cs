@@ -1,0 +1,34 @@
+using ProtoBuf;
+using System;
+using System.Linq;
+
+namespace Manager.Model.Obsolete
+{
+    [ProtoContract]
+    sealed class Receipt : Object
+    {
+        [ProtoMember(3)]
+        public string DebitAccount;
+        [ProtoMember(4)]
+        public DateTime? Date;
+        [ProtoMember(5)]
+        public string Notes;
+        [ProtoMember(6)]
+        public ReceiptLine[] Lines;
+        [ProtoMember(7)]
+        public string From;
+        [ProtoMember(8)]
+        public string Reference;
+
+        /// <summary>
+        /// Copies fields shallowly, then gives the clone its own Lines array of cloned lines. Lines
+        /// must not be null, or Select throws.
+        /// </summary>
+        public Receipt DeepClone()
+        {
+			var clone = (Receipt)MemberwiseClone();
+			clone.Lines = Lines.Select(x => x.DeepClone()).ToArray();
+			return clone;
+        }
+    }
+}
