@@ -9,7 +9,7 @@ namespace Manager
     using Manager.Model.Enums;
     using Object = Manager.Model.Object;
 
-    internal static class Upgrade
+    internal static partial class Upgrade
     {
         private static IEnumerable<Object> Upgrade152(Object[] objects)
         {

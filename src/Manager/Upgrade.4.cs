@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace Manager
 {
-	internal static class Upgrade
+	internal static partial class Upgrade
 	{
 		/// <summary>
 		/// Returns only the objects this step created or changed, each new field definition ahead

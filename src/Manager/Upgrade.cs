@@ -11,7 +11,7 @@ using Obsolete = Manager.Model.Obsolete;
 
 namespace Manager
 {
-    internal static class Upgrade
+    internal static partial class Upgrade
     {
         private static IEnumerable<Model.Object> Upgrade131(Model.Object[] objects)
         {

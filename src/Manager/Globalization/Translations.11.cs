@@ -7,7 +7,7 @@
     /// "Billable_expenses" and "BillableExpenses". Because of this, a key must be matched exactly
     /// as written, not by a normalised form.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         public static System.Tuple<string, string>[] dv { get { return new System.Tuple<string, string>[] {
         new System.Tuple<string, string> ( "_1_30_days_overdue", "1 ދުވަހާއި 30 ދުވަހަށްވުރެ ގިނަދުވަސްވެފައި" ),

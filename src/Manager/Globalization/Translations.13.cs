@@ -6,7 +6,7 @@ namespace Manager.Globalization
     /// Static holder for the Persian (fa) text table. It has no state and no constructor logic, so
     /// it is safe to read from any thread. Each call returns independent data.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Pairs of (key, Persian text). Item1 is the lookup key and Item2 is the display text.

@@ -8,7 +8,7 @@ namespace Manager.Globalization
 	/// same Nepali text, such as Bank_account and BankAccount, or the singular and plural forms of
 	/// PurchaseInvoice. Editing one of these leaves its twin as it was.
 	/// </summary>
-	public static class Translations
+	public static partial class Translations
 	{
 		public static Tuple<string, string>[] ne{get{return new[]{new Tuple<string, string>("_1_30_days_overdue", "१-३० दिन भाका नाघेको"),
 new Tuple<string, string>("_31_60_days_overdue", "३१-६० दिन भाका नाघेको"),

@@ -7,7 +7,7 @@ namespace Manager.Globalization
     /// Static holder of per-language label tables; each table is an array of (key, text) pairs,
     /// with the key in Item1 and the display text in Item2.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Entries are ordered by key using a case-insensitive comparison

@@ -4,7 +4,7 @@ namespace Manager.Globalization
     /// Static holder with no state of its own. The only member is the sr property, whose value is
     /// rebuilt on every read, so nothing here needs locking when read from several threads.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Each element pairs a text key (Item1) with its Serbian label (Item2). Keys follow the

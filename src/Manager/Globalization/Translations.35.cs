@@ -4,7 +4,7 @@ namespace Manager.Globalization
     /// Static class holding only the table below, so it needs no instance and keeps no state
     /// between calls; every read of the property yields the same content.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         public static System.Tuple<string, string>[] tr
         {

@@ -5,7 +5,7 @@ namespace Manager.Globalization
 	/// <summary>
 	/// For maintainability purposes all text has been designed to use string.Format() instead of concatenation
 	/// </summary>
-	public static class Translations
+	public static partial class Translations
 	{
 		/// <summary>
 		/// Each pair is (text key, Simplified Chinese text): Item1 is the key and Item2 is what the

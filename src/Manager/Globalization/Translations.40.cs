@@ -6,7 +6,7 @@ namespace Manager.Globalization {
     /// identifier the program looks a text up by, and the second item is the text that gets
     /// displayed.
     /// </summary>
-    public static class Translations {
+    public static partial class Translations {
 
         /// <summary>
         /// The getter builds a fresh array and fresh tuples on every read. A caller that keeps or
