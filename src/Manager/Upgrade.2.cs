@@ -218,14 +218,14 @@ namespace Manager
             List<Object> instances = new List<Object>();
 
             // Withholding is turned on only where the old settings hold a value: an amount for the
-            // amount type, a rate for the percentage type.
+            // amount type, a rate for the rate type.
             foreach (var invoice in objects.OfType<SalesInvoice>().Where(x => x.WithholdingTaxType == WithholdingTaxType.Amount && x.WithholdingTaxAmount != null).ToArray())
             {
                 invoice.WithholdingTax = true;
                 instances.Add(invoice);
             }
 
-            foreach (var invoice in objects.OfType<SalesInvoice>().Where(x => x.WithholdingTaxType == WithholdingTaxType.Percentage && x.TdsRate != null).ToArray())
+            foreach (var invoice in objects.OfType<SalesInvoice>().Where(x => x.WithholdingTaxType == WithholdingTaxType.Rate && x.TdsRate != null).ToArray())
             {
                 invoice.WithholdingTax = true;
                 instances.Add(invoice);
@@ -237,7 +237,7 @@ namespace Manager
                 instances.Add(invoice);
             }
 
-            foreach (var invoice in objects.OfType<CreditNote>().Where(x => x.WithholdingTaxType == WithholdingTaxType.Percentage && x.WithholdingTaxRate != null).ToArray())
+            foreach (var invoice in objects.OfType<CreditNote>().Where(x => x.WithholdingTaxType == WithholdingTaxType.Rate && x.WithholdingTaxRate != null).ToArray())
             {
                 invoice.WithholdingTax = true;
                 instances.Add(invoice);
@@ -245,19 +245,19 @@ namespace Manager
 
             // An invoice matched by both a withholding loop and this one appears more than once in
             // the result.
-            foreach (var invoice in objects.OfType<SalesInvoice>().Where(x => x.RoundingMethod != RoundingMethod.Disabled).ToArray())
+            foreach (var invoice in objects.OfType<SalesInvoice>().Where(x => x.RoundingMethod != RoundingMethod.None).ToArray())
             {
                 invoice.Rounding = true;
                 instances.Add(invoice);
             }
 
-            foreach (var quote in objects.OfType<SalesQuote>().Where(x => x.RoundingMethod != RoundingMethod.Disabled).ToArray())
+            foreach (var quote in objects.OfType<SalesQuote>().Where(x => x.RoundingMethod != RoundingMethod.None).ToArray())
             {
                 quote.Rounding = true;
                 instances.Add(quote);
             }
 
-            foreach (var template in objects.OfType<RecurringSalesInvoice>().Where(x => x.RoundingMethod != RoundingMethod.Disabled).ToArray())
+            foreach (var template in objects.OfType<RecurringSalesInvoice>().Where(x => x.RoundingMethod != RoundingMethod.None).ToArray())
             {
                 template.Rounding = true;
                 instances.Add(template);

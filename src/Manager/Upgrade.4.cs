@@ -1,4 +1,5 @@
 using System.Linq;
+using Manager.Model;
 
 namespace Manager
 {

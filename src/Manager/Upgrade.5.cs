@@ -5,6 +5,7 @@ using System.Reflection;
 using Manager.Globalization;
 using Manager.Model;
 using Manager.Model.Obsolete.Obsolete37;
+using Enums = Manager.Model.Enums;
 using Object = Manager.Model.Object;
 
 namespace Manager

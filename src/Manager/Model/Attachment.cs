@@ -35,6 +35,6 @@ namespace Manager.Model
 
         [ProtoMember(11)] public bool IsLocal;
 
-        public override bool Contains(Guid key) => Key == Object;
+        public override bool Contains(Guid key) => key == Object;
     }
 }

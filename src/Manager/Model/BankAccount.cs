@@ -1,4 +1,3 @@
-using KeyedCollection;
 using Manager.Globalization;
 using Manager.Model.Enums;
 using ProtoBuf;

@@ -1,4 +1,3 @@
-using KeyedCollection;
 using Manager.Globalization;
 using ProtoBuf;
 using System;

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using Manager.Globalization;
 using Manager.Query;
-using Manager.Query.Context;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 using ProtoBuf;
 using Transaction = Manager.Query.Transaction;
 

@@ -2,7 +2,6 @@ using Manager.Globalization;
 using Manager.Model.Attributes;
 using Manager.Model.Enums;
 using Manager.Query;
-using Manager.Query.Model;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,7 @@ namespace Manager.Model
 	/// reading of books that were already saved.
 	/// </summary>
 	[ProtoContract]
-	public sealed class StartDate : object, ITransaction
+	public sealed class StartDate : Object, ITransaction
 	{
 		[ProtoMember(1)]
 		public DateTime? Date;
@@ -140,7 +140,7 @@ namespace Manager.Model
 			foreach (BankReceipt current4 in 
 				from x in context.BankReceipts.Values
 				where 
-					x.Date < this.Date.Value && x.BankAccount.HasValue && context.BankAccounts.ContainsKey(x.BankAccount.Value) && ((x.BankClearStatus != BankClearStatus.NotCleared) ? (x.BankClearDate >= this.Date) : true)
+					x.Date < this.Date.Value && x.BankAccount.HasValue && context.BankAccounts.ContainsKey(x.BankAccount.Value) && ((x.BankClearStatus != BankClearStatus.Pending) ? (x.BankClearDate >= this.Date) : true)
 				select x)
 			{
 				Guid? currency = context.BankAccounts[current4.BankAccount.Value].Currency;
@@ -187,7 +187,7 @@ namespace Manager.Model
 			foreach (BankPayment current6 in 
 				from x in context.BankPayments.Values
 				where 
-					x.Date < this.Date.Value && x.BankAccount.HasValue && context.BankAccounts.ContainsKey(x.BankAccount.Value) && ((x.BankClearStatus != BankClearStatus.NotCleared) ? (x.BankClearDate >= this.Date) : true)
+					x.Date < this.Date.Value && x.BankAccount.HasValue && context.BankAccounts.ContainsKey(x.BankAccount.Value) && ((x.BankClearStatus != BankClearStatus.Pending) ? (x.BankClearDate >= this.Date) : true)
 				select x)
 			{
 				Guid? currency2 = context.BankAccounts[current6.BankAccount.Value].Currency;

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using Manager.Globalization;
 using Manager.Query;
-using Manager.Query.Context;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 using ProtoBuf;
 using Transaction = Manager.Query.Transaction;
 

@@ -3,7 +3,7 @@ using System;
 namespace Manager.Model
 {
     [ProtoBuf.ProtoContract]
-    public sealed partial class WorkInProgressReport
+    public sealed partial class WorkInProgressReport : Object
     {
         /// <summary>
         /// ProtoMember numbers are the wire tags; changing them breaks reading previously

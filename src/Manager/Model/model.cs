@@ -285,7 +285,7 @@ namespace Manager.Model
 		{
 			List<TaxAmount> r = new List<TaxAmount> ();
 			if (TaxRate == TaxRate.CustomRate) {
-				if (TaxRateType == TaxRateType.Simple) {
+				if (TaxRateType == TaxRateType.SingleRate) {
 					if (amountIncludeTax) {
 						// Tax is taken out of a gross price. For example, 110 at a Rate of 10
 						// gives 110 / 110 * 10 = 10 tax and 100 net.
@@ -345,7 +345,7 @@ namespace Manager.Model
 		{
 			List<Tuple<string,Guid?,decimal>> l = new List<Tuple<string,Guid?,decimal>> ();
 			if (TaxRate == TaxRate.CustomRate) {
-				if (TaxRateType == TaxRateType.Simple) {
+				if (TaxRateType == TaxRateType.SingleRate) {
 					if (HasFlatRate) {
 						// With a flat rate, the payable amount is a share of the whole amount
 						// rather than the tax inside it. For example, 1000 at a FlatRate of 3
@@ -377,16 +377,16 @@ namespace Manager.Model
 		}
 
 		/// <summary>
-		/// TotalRate, None and a multi-part code with no Components all report a rate of 0.
+		/// TotalRate, ZeroRate and a multi-part code with no Components all report a rate of 0.
 		/// </summary>
 		public decimal GetTaxRate ()
 		{
-			if (TaxRate == TaxRate.None)
+			if (TaxRate == TaxRate.ZeroRate)
 				return 0;
 			if (TaxRate == TaxRate.TotalRate)
 				return 0;
 			if (TaxRate == TaxRate.CustomRate) {
-				if (TaxRateType == TaxRateType.Simple)
+				if (TaxRateType == TaxRateType.SingleRate)
 					return Rate;
 				if (Components != null) {
 					if (Components.Length == 1)

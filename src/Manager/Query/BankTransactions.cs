@@ -1,6 +1,7 @@
 using Manager.Globalization;
 using Manager.Model;
 using Manager.Model.Master;
+using Enums = Manager.Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -518,10 +519,10 @@ namespace Manager.Query
 				{
 					item.Amount = 0M;
 				}
-				// Unreconciled items dated before the start date are zeroed only when their
-				// account is not a known bank account; unreconciled items on known bank accounts
+				// Pending items dated before the start date are zeroed only when their
+				// account is not a known bank account; pending items on known bank accounts
 				// keep their amount.
-				foreach (Item item in output.Where(x => x.Status == Enums.BankClearStatus.Unreconciled && x.Date < startDate &&
+				foreach (Item item in output.Where(x => x.Status == Enums.BankClearStatus.Pending && x.Date < startDate &&
 																				(!x.Account.HasValue || !bankAccounts.ContainsKey(x.Account.Value))))
 				{
 					item.Amount = 0M;

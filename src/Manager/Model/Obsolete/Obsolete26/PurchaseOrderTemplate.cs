@@ -1,4 +1,3 @@
-using Manager.Localization;
 using ProtoBuf;
 
 namespace Manager.Model.Obsolete.Obsolete26

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace Manager.Model.Obsolete.Obsolete18
+{
+    [ProtoContract]
+    public sealed class ClassifiedBalanceSheetAssetGroup : Object
+    {
+        [ProtoMember(1)] public string Name;
+        [ProtoMember(2)] public int? Position;
+    }
+}

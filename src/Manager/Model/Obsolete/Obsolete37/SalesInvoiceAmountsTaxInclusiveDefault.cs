@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace Manager.Model.Obsolete.Obsolete37
+{
+    [ProtoContract]
+    public sealed class SalesInvoiceAmountsTaxInclusiveDefault : Object
+    {
+        [ProtoMember(1)] public bool Value;
+    }
+}
