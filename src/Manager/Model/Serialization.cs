@@ -150,6 +150,7 @@ namespace Manager.Model
             { new Guid("c284eadf-541d-40f3-b68b-d7bb6050ab9d"), typeof(SalesInvoiceTotalsByItem) },
             { SalesOrder, typeof(SalesOrder) },
             { SalesQuote, typeof(SalesQuote) },
+            { new Guid("801edb24-36ca-477c-a08f-f991f1c5aa4f"), typeof(SpecialAccount) },
             { Schema, typeof(Schema) },
             { StartDate, typeof(StartDate) },
             { new Guid("2830ce86-1eed-4fac-aa90-780538cead95"), typeof(SummaryStartDate) },
