@@ -24,7 +24,7 @@ namespace Example
 		static readonly Guid Ann = new Guid("c8a2d5e6-4b3f-4eaf-9d7c-73f4a5b6c7d8"), Bob = new Guid("d9b3e6f7-5c4a-4fb0-8e8d-84a5b6c7d8e9");
 		static readonly Guid Widget = new Guid("eac4f7a8-6d5b-4ac1-9f9e-95b6c7d8e9fa"), Van = new Guid("fbd5a8b9-7e6c-4bd2-8a0f-a6c7d8e9fa0b");
 		static readonly Guid Sales = new Guid("0ce6b9ca-8f7d-4ce3-9b1a-b7d8e9fa0b1c"), Office = new Guid("1df7cadb-9a8e-4df4-8c2b-c8e9fa0b1c2d");
-		static readonly Guid Vat = new Guid("2ea8dbec-ab9f-4e05-9d3c-d9fa0b1c2d3e");
+		static readonly Guid Vat = new Guid("2ea8dbec-ab9f-4e05-9d3c-d9fa0b1c2d3e"), Logo = new Guid("4a0bfd0e-cdb1-4a27-9f5e-fb0c1d2e3f40");
 
 		static void Main(string[] args)
 		{
@@ -36,10 +36,11 @@ namespace Example
 			Console.WriteLine("{0}, {1}, today {2:yyyy-MM-dd}, start date {3:yyyy-MM-dd}", data.GetBusinessName(Business),
 				DateTimeWithTimeZone.GetOffsetToUtcString(DateTimeWithTimeZone.BaseUtcOffset), DateTimeWithTimeZone.Today, data.GetStartDate(Business));
 			Console.WriteLine("Base currency: " + Currencies.All.Single(x => x.Key == data.GetBaseCurrency(Business)).Code);
+			Console.WriteLine("Logo: {0} bytes; last event: {1}; a copy of {2}", data.GetBlob(Business, Logo).Length, data.GetEvents().First().Message, data.Get(Business).OfType<Customer>().Single().DeepClone2());
 			Console.WriteLine("Accounts: " + string.Join("; ", data.GetAccounts2(Business).Select(x => x.Name)));
 			Console.WriteLine("Control account: " + data.GetControlAccountName(Business, ChartOfAccounts.AccountsReceivable));
 			Console.WriteLine("New invoice fields: " + string.Join("; ", data.CopyCustomFields(Business, Serialization.SalesInvoice, null).Values));
-			Console.WriteLine("Tax codes: " + string.Join("; ", data.GetTaxCodes(Business).Select(x => x.Name + " = " + x.GetTaxRate() + "%, on 118: " + x.CalculateTaxAmounts(118, 2, true).Sum(t => t.Amount))));
+			Console.WriteLine("Tax codes ({0}): {1}", data.HasTaxCodes(Business) ? "some" : "none", string.Join("; ", data.GetTaxCodes(Business).Select(x => x.Name + " = " + x.GetTaxRate() + "%, on 118: " + x.CalculateTaxAmounts(118, 2, true).Sum(t => t.Amount))));
 			Console.WriteLine("Active themes: " + string.Join("; ", data.GetThemes(Business).Where(x => x.Active).Select(x => x.Name)));
 
 			var context = data.GetGeneralLedgerContext(Business);
@@ -55,6 +56,8 @@ namespace Example
 				Console.WriteLine("Cash {0:yyyy-MM-dd} {1} {2} {3,10:0.00} {4}", item.Date, item.AccountName, item.Type, item.Amount, item.Category);
 			foreach (var item in data.GetDisbursements(Business))
 				Console.WriteLine("Disbursement {0} {1:0.00} {2} {3}", item.Description, item.Amount, item.CustomerName, item.Status);
+			foreach (var invoice in data.Get(Business).OfType<PurchaseInvoice>())
+				Console.WriteLine("{0} due {1:yyyy-MM-dd}", invoice, invoice.GetDueDate());
 
 			// The host's part: one row per tax code that the report uses, then the report's HTML.
 			var report = new ManagerExtensions.SriLanka.VatReturn();
@@ -74,6 +77,8 @@ namespace Example
 			var start = new DateTime(2026, 1, 1);
 			var day = new DateTime(2026, 2, 10);
 			var disbursement = new Guid("3fb9ecfd-bca0-4f16-8e4d-eafb0c1d2e3f");
+			data.InsertOrReplaceBlob(Business, Logo, new byte[] { 0x89, 0x50, 0x4e, 0x47 });
+			data.InsertEvent((int)ApplicationData.EventAction.Create, Guid.Empty, Business, Business, Serialization.Customer, "Example records added");
 			data.PutMany(Guid.Empty, new Model.Object[] { new Business { Key = Business, Name = "Example Ltd" }, new Model.Language { Key = Serialization.Language, Value = "fr" } });
 			data.PutMany(Business, new Model.Object[]
 			{
@@ -103,7 +108,7 @@ namespace Example
 				new CashPayment { Key = Guid.NewGuid(), Date = day, CashAccount = Petty, Payee = "Post office", Lines = new[] { new TransactionLine { Account = Office, Amount = 5 } } },
 				new InterAccountTransfer { Key = Guid.NewGuid(), Date = day, CreditAccount = Bank, DebitAccount = Petty, CreditAmount = 20, DebitAmount = 20 },
 				new JournalEntry { Key = Guid.NewGuid(), Date = day, Reference = "J1", Lines = new[] { new TransactionLine { Account = Office, Debit = 12 }, new TransactionLine { Account = Sales, Credit = 12 } } },
-				new PurchaseInvoice { Key = Guid.NewGuid(), IssueDate = day, From = Bob, Reference = "P1", Lines = new[] { new TransactionLine { Item = Widget, Amount = 10, Qty = 3 }, new TransactionLine { Item = InBuiltInventoryItems.FreightIn, Amount = 3 } } },
+				new PurchaseInvoice { Key = Guid.NewGuid(), IssueDate = day, DueDate = day.AddDays(30), From = Bob, Reference = "P1", Lines = new[] { new TransactionLine { Item = Widget, Amount = 10, Qty = 3 }, new TransactionLine { Item = InBuiltInventoryItems.FreightIn, Amount = 3 } } },
 				new ExpenseClaim { Key = Guid.NewGuid(), Date = day, ExpenseClaimPayer = Guid.NewGuid(), Lines = new[] { new TransactionLine { Account = Office, Amount = 8 } } },
 				new FixedAssetDepreciation { Key = Guid.NewGuid(), FixedAsset = Van, Date = day, Amount = 150 },
 				new IntangibleAssetAmortization { Key = Guid.NewGuid(), IntangibleAsset = Guid.NewGuid(), Date = day, Amount = 75 },

@@ -185,6 +185,18 @@ namespace Manager.Tests
 		}
 
 		[Fact]
+		public void Upgrade157MakesCodesWithRatedComponentsMultiRate()
+		{
+			using (var folder = new TempFolder())
+			{
+				var parts = new TaxCode { Key = Guid.NewGuid(), TaxRate = TaxRate.CustomRate, Components = new[] { null, new TaxCode.Component { Rate = 5 } } };
+				var nil = new TaxCode { Key = Guid.NewGuid(), TaxRate = TaxRate.CustomRate, Components = new[] { new TaxCode.Component() } };
+				var records = Upgraded(folder, 156, parts, nil);
+				Assert.Equal((TaxRateType.MultiRate, TaxRateType.SingleRate), (Find<TaxCode>(records, parts.Key).TaxRateType, Find<TaxCode>(records, nil.Key).TaxRateType));
+			}
+		}
+
+		[Fact]
 		public void StepsFrom180To190MoveNotesDefaultsAndStartingBalances()
 		{
 			using (var folder = new TempFolder())
