@@ -120,6 +120,7 @@ namespace Manager.Tests
 					Key = Guid.NewGuid(),
 					IssueDate = Day,
 					From = Bob,
+					InventoryLocation = Guid.NewGuid(),
 					Lines = new[]
 					{
 						new TransactionLine { Item = Widget, Amount = 10, Qty = 3 },
@@ -129,6 +130,9 @@ namespace Manager.Tests
 					}
 				};
 				Assert.Equal(new[] { (Widget, 30m), (Gadget, 70m), (Office, 110m), (Widget, 3m), (Gadget, 7m), (Bob, -220m) }, Amounts(Post(data, invoice)));
+				Assert.Equal(invoice.InventoryLocation, Post(data, invoice)[0].InventoryLocation);
+				data.Put(Business, new Tabs { Key = Serialization.Tabs, GoodsReceipts = true });
+				Assert.Equal(Bob, Post(data, invoice)[0].InventoryLocation);
 
 				invoice.From = Guid.NewGuid();
 				invoice.Lines = new[] { new TransactionLine { Item = InBuiltInventoryItems.FreightIn, Amount = 10 } };
@@ -249,12 +253,17 @@ namespace Manager.Tests
 			using (var folder = new TempFolder())
 			{
 				var start = new DateTime(2026, 3, 1);
+				Guid eve = Guid.NewGuid(), partner = Guid.NewGuid();
 				var data = Books(folder,
 					new CashAccount { Key = Guid.NewGuid(), Name = "Float", StartingBalance = 20 },
 					new Model.StartDate { Key = Serialization.StartDate, Date = start },
 					new CashReceipt { Key = Guid.NewGuid(), Date = Day, CashAccount = Petty, Lines = new[] { new TransactionLine { Item = Gadget, Amount = 10, Qty = 3 } } },
 					new CashPayment { Key = Guid.NewGuid(), Date = Day, CashAccount = Till, Lines = new[] { new TransactionLine { Item = Paper, Amount = 4.5m, Qty = 3, TaxCode = Vat } } },
 					new CashPayment { Key = Guid.NewGuid(), Date = start.AddDays(-1), CashAccount = Till, Lines = new[] { new TransactionLine { Account = Office, Amount = 8 } } },
+					new CashPayment { Key = Guid.NewGuid(), Date = Day, CashAccount = Till, Lines = new[] { new TransactionLine { Account = eve, Amount = 1 }, new TransactionLine { Account = partner, Amount = 1 } } },
+					new Employee { Key = eve, Name = "Eve" },
+					new CapitalAccount { Key = partner, Name = "Partner" },
+					new BalanceSheetControlAccount { Key = ChartOfAccounts.CapitalAccounts, Name = "Owners" },
 					new InterAccountTransfer { Key = Guid.NewGuid(), Date = Day, CreditAccount = Petty, DebitAccount = Till, CreditAmount = 6 });
 
 				Assert.Equal(new[]
@@ -262,10 +271,14 @@ namespace Manager.Tests
 					(CashTransactions.ItemType.CashReceipt, 30m, "Sales — Gadget"),
 					(CashTransactions.ItemType.CashPayment, -14.85m, "Office"),
 					(CashTransactions.ItemType.CashPayment, 0m, "Office"),
+					(CashTransactions.ItemType.CashPayment, -2m, "Employee clearing account — Eve , Owners — Partner"),
 					(CashTransactions.ItemType.Transfer, -6m, "Cash on hand — Till"),
 					(CashTransactions.ItemType.Transfer, 6m, "Cash on hand — Petty cash"),
 					(CashTransactions.ItemType.StartingBalance, 20m, "Starting balance equity"),
 				}, data.GetCashTransactions(Business).Select(x => (x.Type, x.Amount, x.Category)));
+				var accounts = data.GetAccounts(Business).ToDictionary(x => x.Key);
+				Assert.Equal(("Cash on hand", ControlAccountType.CashAccounts), (accounts[ChartOfAccounts.CashOnHand].Name, accounts[ChartOfAccounts.CashOnHand].ControlAccountType.Value));
+				Assert.Equal(("Owners", Strings.RoundingExpense, "Sales"), (accounts[ChartOfAccounts.CapitalAccounts].Name, accounts[ChartOfAccounts.RoundingExpense].Name, accounts[Sales].Name));
 			}
 		}
 
