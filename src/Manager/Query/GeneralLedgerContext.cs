@@ -15,7 +15,7 @@ namespace Manager.Query
         {
             var records = objects.Get(entityId);
             var tabs = records.OfType<Tabs>().SingleOrDefault(x => x.Key == Serialization.Tabs);
-            var context = new Context
+            return new Context
             {
                 BaseCurrency = objects.GetBaseCurrency(entityId),
                 GoodsReceipts = tabs != null && tabs.GoodsReceipts,
@@ -40,14 +40,6 @@ namespace Manager.Query
                 nonInventoryItems = records.OfType<NonInventoryItem>().ToDictionary(x => x.Key),
                 exchangeRates = records.OfType<ExchangeRate>().Where(x => x.Currency.HasValue && x.Rate.HasValue).OrderByDescending(x => x.Date).ToArray()
             };
-            context.accountCurrencies = context.BankAccounts.Values.Select(x => Tuple.Create(x.Key, x.Currency))
-                .Concat(context.CashAccounts.Values.Select(x => Tuple.Create(x.Key, x.Currency)))
-                .Concat(context.Customers.Values.Select(x => Tuple.Create(x.Key, x.Currency)))
-                .Concat(context.Suppliers.Values.Select(x => Tuple.Create(x.Key, x.Currency)))
-                .Concat(context.Employees.Values.Select(x => Tuple.Create(x.Key, x.Currency)))
-                .Concat(context.SpecialAccounts.Values.Select(x => Tuple.Create(x.Key, x.Currency)))
-                .ToDictionary(x => x.Item1, x => x.Item2);
-            return context;
         }
 
         public sealed class Context
@@ -81,11 +73,6 @@ namespace Manager.Query
             /// Newest first.
             /// </summary>
             internal ExchangeRate[] exchangeRates;
-            /// <summary>
-            /// The currencies of the records that are accounts of their own; null is the base
-            /// currency.
-            /// </summary>
-            internal Dictionary<Guid, Guid?> accountCurrencies;
 
             /// <summary>
             /// Rounds half away from zero to the currency's decimal digits.
@@ -180,9 +167,7 @@ namespace Manager.Query
             /// </summary>
             public Transaction PopulateAccountAmount(Transaction transaction)
             {
-                transaction.AccountCurrency = BaseCurrency.HasValue && accountCurrencies.ContainsKey(transaction.Account)
-                    ? accountCurrencies[transaction.Account] ?? BaseCurrency
-                    : BaseCurrency;
+                transaction.AccountCurrency = BaseCurrency.HasValue ? GetAccountCurrency(transaction.Account) ?? BaseCurrency : null;
 
                 if (transaction.AccountCurrency == transaction.TransactionCurrency)
                 {
@@ -201,6 +186,26 @@ namespace Manager.Query
                         : 0;
                 }
                 return transaction;
+            }
+
+            /// <summary>
+            /// The currency of a record that is an account of its own; null is the base currency.
+            /// </summary>
+            Guid? GetAccountCurrency(Guid account)
+            {
+                if (BankAccounts.ContainsKey(account))
+                    return BankAccounts[account].Currency;
+                if (CashAccounts.ContainsKey(account))
+                    return CashAccounts[account].Currency;
+                if (Customers.ContainsKey(account))
+                    return Customers[account].Currency;
+                if (Suppliers.ContainsKey(account))
+                    return Suppliers[account].Currency;
+                if (Employees.ContainsKey(account))
+                    return Employees[account].Currency;
+                if (SpecialAccounts.ContainsKey(account))
+                    return SpecialAccounts[account].Currency;
+                return null;
             }
 
             decimal? GetExchangeRate(Guid? currency, DateTime date)
