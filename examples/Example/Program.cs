@@ -59,6 +59,16 @@ namespace Example
 			foreach (var invoice in data.Get(Business).OfType<PurchaseInvoice>())
 				Console.WriteLine("{0} due {1:yyyy-MM-dd}", invoice, invoice.GetDueDate());
 
+			// With no data folder the records are kept in memory only; this business has no base currency.
+			var memory = new ApplicationData(null);
+			memory.PutMany(Business, new Model.Object[]
+			{
+				new BankAccount { Key = Bank, Name = "Euro account", Currency = Currencies.All.Single(x => x.Code == "EUR").Key },
+				new BankPayment { Key = Guid.NewGuid(), Date = DateTime.Today, BankAccount = Bank, Payee = "Taxi Co", Lines = new[] { new TransactionLine { Account = ChartOfAccounts.BillableExpensesAssetAccount, Amount = 100, Disbursement = Guid.NewGuid() } } },
+			});
+			foreach (var item in memory.GetDisbursements(Business))
+				Console.WriteLine("In memory: disbursement {0} {1:0.00}", item.Description, item.Amount);
+
 			// The host's part: one row per tax code that the report uses, then the report's HTML.
 			var report = new ManagerExtensions.SriLanka.VatReturn();
 			var rows = report.TaxCodesInUse

@@ -230,9 +230,9 @@ namespace Manager
 			{
 				var now = DateTime.UtcNow;
 
-				using (var connection = SQLiteConnection (entityId))
+				using (var connection = BaseDirectory != null ? SQLiteConnection (entityId) : null)
 				{
-				   connection.BeginTransaction();
+				   if (BaseDirectory != null) connection.BeginTransaction();
 					foreach (var i in rows)
 					{
 						// The key assigned here is written to the caller's row and used for both
@@ -271,7 +271,7 @@ namespace Manager
 							
 						}
 					}
-				    connection.Commit();
+				    if (BaseDirectory != null) connection.Commit();
 
 					// The cache changes only after Commit and holds fresh deserialized copies, not
 					// the caller's instances.

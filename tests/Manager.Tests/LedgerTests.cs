@@ -325,6 +325,14 @@ namespace Manager.Tests
 				Assert.Equal((7m, Disbursements.ItemStatus.Uninvoiced, Disbursements.TransactionType.JournalEntry), (items[open].Amount, items[open].Status, items[open].TransactionType));
 				var first = items[invoiced];
 				Assert.Equal((Usd, Ann, "Ann", "Project X", "Taxi Co - Taxi", payment.Key), (first.Currency.Value, first.CustomerKey.Value, first.CustomerName, first.TrackingCodeName, first.Description, first.Transaction));
+
+				var noBaseCurrency = new ApplicationData(null);
+				noBaseCurrency.PutMany(Business, new Model.Object[]
+				{
+					new BankAccount { Key = Bank, Name = "Euro account", Currency = Eur },
+					new BankPayment { Key = Guid.NewGuid(), Date = Day, BankAccount = Bank, Lines = new[] { new TransactionLine { Account = ChartOfAccounts.BillableExpensesAssetAccount, Amount = 100, Disbursement = open } } },
+				});
+				Assert.Equal(100m, noBaseCurrency.GetDisbursements(Business).Single().Amount);
 			}
 		}
 

@@ -49,6 +49,22 @@ namespace Manager.Tests
 		}
 
 		[Fact]
+		public void WithoutADataFolderRecordsAreKeptInMemory()
+		{
+			var data = new ApplicationData(null);
+			var schema = data.Get(Business).OfType<Schema>().Single();
+			Assert.True(schema.Version > 0);
+			var hash = data.GetHash(Business);
+			var customer = new Customer { Key = Guid.NewGuid(), Name = "Ann" };
+			data.PutMany(Business, new Model.Object[] { customer });
+			Assert.NotEqual(hash, hash = data.GetHash(Business));
+			Assert.Equal("Ann", data.Get(Business).OfType<Customer>().Single().Name);
+			data.Remove(Business, customer.Key);
+			Assert.NotEqual(hash, data.GetHash(Business));
+			Assert.Empty(data.Get(Business).OfType<Customer>());
+		}
+
+		[Fact]
 		public void ADamagedFileIsRefusedByTheIntegrityCheck()
 		{
 			using (var folder = new TempFolder())

@@ -160,7 +160,7 @@ namespace Manager.Query
             /// <summary>
             /// The account currency is that of the bank or cash account, customer, supplier,
             /// employee or special account posted to, else the base currency; with no base currency
-            /// there is one currency only. In another currency than the posting's, the account
+            /// the account amount is the posting's amount. In another currency than the posting's, the account
             /// amount is the proposed one where the line gave it, else the posting's amount at the
             /// latest exchange rates on or before its date (an exchange rate is the base amount of
             /// one unit), or zero without such rates.
@@ -169,7 +169,7 @@ namespace Manager.Query
             {
                 transaction.AccountCurrency = BaseCurrency.HasValue ? GetAccountCurrency(transaction.Account) ?? BaseCurrency : null;
 
-                if (transaction.AccountCurrency == transaction.TransactionCurrency)
+                if (!BaseCurrency.HasValue || transaction.AccountCurrency == transaction.TransactionCurrency)
                 {
                     transaction.AccountAmount = transaction.TransactionAmount;
                 }
