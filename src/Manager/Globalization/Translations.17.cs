@@ -68,7 +68,7 @@ namespace Manager.Globalization
             new Tuple<string, string>("ExpenseClaim", "תביעת הוצאות"),
             new Tuple<string, string>("ExpenseClaims", "תביעות הוצאות"),
             new Tuple<string, string>("Expenses", "הוצאות"),
-            new Tuple<string, string>("Export", "ייבוא"),
+            new Tuple<string, string>("Export", "ייצוא"),
             new Tuple<string, string>("Fax", "מס&#x27; פקס"),
             new Tuple<string, string>("From", "מאת"),
             new Tuple<string, string>("General_ledger", "מאזן בוחן"),
