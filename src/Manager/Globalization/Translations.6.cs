@@ -191,7 +191,7 @@ namespace Manager.Globalization
                     new Tuple<string, string> ("_1_day", "1 ден"),
                     new Tuple<string, string> ("_31_60_days_overdue", "31-60 дни просрочване"),
                     new Tuple<string, string> ("_61_90_days_overdue", "61-90 дни просрочване"),
-                    new Tuple<string, string> ("_90plus_days_overdue", "61-90 дни просрочване"),
+                    new Tuple<string, string> ("_90plus_days_overdue", "Над 90 дни просрочване"),
                     new Tuple<string, string> ("_XXX_days_overdue", "{0} дни просрочване"),
                     new Tuple<string, string> ("AbbreviatedPurchaseOrderNumber", "Поръчка №"),
                     new Tuple<string, string> ("Account", "Сметка"),
