@@ -151,6 +151,10 @@ namespace Manager.Model
             {
                 return ChartOfAccountGroups.Assets;
             }
+            if (this.Key == ChartOfAccounts.TaxLiability)
+            {
+                return ChartOfAccountGroups.Liabilities;
+            }
             return ChartOfAccountGroups.Equity;
         }
 
