@@ -122,6 +122,7 @@ namespace Manager.Model
 
             foreach (var line in this.Lines)
             {
+                if (line == null) continue;
                 var borrow = !string.IsNullOrWhiteSpace(line.Description) ? line.Description : description;
 
                 var amount = line.Amount;
