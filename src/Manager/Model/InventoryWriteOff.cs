@@ -45,13 +45,17 @@ namespace Manager.Model
         [ProtoMember(11)]
         public long? Obsolete_Reference;
         /// <summary>
-        /// The item counts as holding key only through InventoryLocation or a non-blank custom
-        /// field.
+        /// The item counts as holding key through InventoryLocation, an item line or a non-blank
+        /// custom field.
         /// </summary>
         public override bool Contains(Guid key)
         {
             if (InventoryLocation == key)
                 return true;
+            if (Items != null)
+                foreach (var item in Items)
+                    if (item != null && item.InventoryItem == key)
+                        return true;
             if (CustomFields != null && CustomFields.ContainsKey(key) && !string.IsNullOrWhiteSpace(CustomFields[key]))
                 return true;
             return false;
