@@ -170,6 +170,7 @@ namespace Manager.Model
                 if (currency.HasValue)
                 {
                     currency = context.Suppliers[this.From.Value].Currency ?? currency.Value;
+                    decimalDigits = Manager.Model.Master.Currencies.GetDecimalDigits(currency);
                 }
             }
 
