@@ -350,7 +350,7 @@ namespace Manager.Model
 						// With a flat rate, the payable amount is a share of the whole amount
 						// rather than the tax inside it. For example, 1000 at a FlatRate of 3
 						// gives 30.
-						decimal a = Math.Round (FlatRate * (amount / 100) ?? Rate, numberOfDecimals, MidpointRounding.AwayFromZero);
+						decimal a = Math.Round ((FlatRate ?? Rate) * (amount / 100), numberOfDecimals, MidpointRounding.AwayFromZero);
 						l.Add (new Tuple<string,Guid?,decimal> (Name, Account, a));
 					} else {
 						// Without a flat rate, the amount is always treated as tax-inclusive.
@@ -441,7 +441,7 @@ namespace Manager.Model
 		{
 			// Only the first period appears in the title. With no first period, the plain report
 			// name is used.
-			return Key == Guid.Empty ? Strings.NewReport : Periods.Length == 0 || Periods [0] == null ? Strings.TaxReconciliation : string.Format (Strings.For_the_period_from_XXX_to_XXX, Periods [0].From.ToString (Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern), Periods [0].To.ToString (Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern));
+			return Key == Guid.Empty ? Strings.NewReport : Periods == null || Periods.Length == 0 || Periods [0] == null ? Strings.TaxReconciliation : string.Format (Strings.For_the_period_from_XXX_to_XXX, Periods [0].From.ToString (Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern), Periods [0].To.ToString (Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern));
 		}
 
 		[ProtoContract]
