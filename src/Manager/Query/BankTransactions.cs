@@ -492,9 +492,11 @@ namespace Manager.Query
 				// at the start date.
 				foreach (var item in bankAccounts.Where(x => x.Value.StartingBalance != 0M))
 				{
+					Guid? currency = null;
+					if (baseCurrency.HasValue) currency = item.Value.Currency ?? baseCurrency.Value;
 					output.Add(new Item
 					{
-						Amount = contextObj.Round(item.Value.StartingBalance, item.Value.Currency),
+						Amount = contextObj.Round(item.Value.StartingBalance, currency),
 						Account = item.Key,
 						AccountName = item.Value.Name,
 						Description = Strings.StartingBalance,
@@ -502,7 +504,7 @@ namespace Manager.Query
 						Date = startDate.Value,
 						Transaction = item.Key,
 						Type = ItemType.StartingBalance,
-						Currency = item.Value.Currency,
+						Currency = currency,
 						Status = Enums.BankClearStatus.Cleared,
 						ClearDate = startDate.Value
 					});
