@@ -252,10 +252,10 @@ namespace Manager
                 }
             }
 
-            // This check looks at the input objects, not at the accounts built above in r. The
-            // default Income group with code 1 is added only when an input
-            // ProfitAndLossStatementAccount already points at the Income group key.
-            if (objects.OfType<ProfitAndLossStatementAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Income))
+            // This check looks at the accounts built above in r. The default Income group with
+            // code 1 is added only when a built account or control account points at the Income
+            // group key.
+            if (r.OfType<ProfitAndLossStatementAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Income) || r.OfType<ProfitAndLossStatementControlAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Income))
             {
                 r.Add(new ProfitAndLossStatementGroup()
                 {
@@ -266,7 +266,7 @@ namespace Manager
             }
             // This works the same way as the Income check, for the default Expenses group with
             // code 2 marked as an expense group.
-            if (objects.OfType<ProfitAndLossStatementAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Expenses))
+            if (r.OfType<ProfitAndLossStatementAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Expenses) || r.OfType<ProfitAndLossStatementControlAccount>().Any(x => x.Group == Model.Enums.ChartOfAccountGroups.Expenses))
             {
                 r.Add(new ProfitAndLossStatementGroup()
                 {

@@ -111,7 +111,7 @@ namespace Manager.Tests
 
 				Assert.Equal((4, "Current assets", ChartOfAccountGroups.Assets), (Find<BalanceSheetGroup>(records, current.Key).Code.Value, Find<BalanceSheetGroup>(records, current.Key).Name, Find<BalanceSheetGroup>(records, current.Key).Group.Value));
 				Assert.Equal(ChartOfAccountGroups.Liabilities, Find<BalanceSheetGroup>(records, debts.Key).Group);
-				Assert.Equal(new Dictionary<string, int> { { "Costs", 1 }, { "Trading", 2 }, { "Gross profit", 3 }, { "Overheads", 4 }, { "Net profit", 5 }, { Strings.Income, 1 } },
+				Assert.Equal(new Dictionary<string, int> { { "Costs", 1 }, { "Trading", 2 }, { "Gross profit", 3 }, { "Overheads", 4 }, { "Net profit", 5 }, { Strings.Income, 1 }, { Strings.Expenses, 2 } },
 					records.OfType<ProfitAndLossStatementGroup>().Select(x => (x.Name, x.Code.Value)).Concat(records.OfType<ProfitAndLossStatementSubtotal>().Select(x => (x.Name, x.Code.Value))).ToDictionary(x => x.Item1, x => x.Item2));
 				Assert.True(Find<ProfitAndLossStatementGroup>(records, costs.Key).IsExpense);
 
