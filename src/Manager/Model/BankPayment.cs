@@ -40,6 +40,7 @@ namespace Manager.Model
             var results = new List<Transaction>();
             foreach (var line in Lines)
             {
+                if (line == null) continue;
                 var amount = line.Amount;
                 try
                 {

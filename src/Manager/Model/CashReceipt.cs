@@ -121,6 +121,7 @@ namespace Manager.Model
             var transactions = new List<Transaction>();
             foreach (var i in this.Lines)
             {
+                if (i == null) continue;
                 var descr = !string.IsNullOrWhiteSpace(i.Description) ? i.Description : description;
                 var amount = i.Amount;
                 if (i.Qty.HasValue)
