@@ -406,14 +406,15 @@ namespace Manager.Query
                 }
             }
             // Added only when a start date exists and the balance is non-zero. Transaction holds
-            // the cash account key, because no transaction object exists for it. Rounding and
-            // Currency use the account's currency as stored, with no fallback to the base
-            // currency.
+            // the cash account key, because no transaction object exists for it. As on the other
+            // rows, an account with no currency of its own takes the base currency.
             if(startDate.HasValue) foreach (var pair in cashAccounts.Where(x => x.Value.StartingBalance != decimal.Zero))
             {
+                Guid? currency = null;
+                if (baseCurrency.HasValue) currency = pair.Value.Currency ?? baseCurrency.Value;
                 result.Add(new Item
                 {
-                    Amount = generalLedgerContext.Round(pair.Value.StartingBalance, pair.Value.Currency),
+                    Amount = generalLedgerContext.Round(pair.Value.StartingBalance, currency),
                     Account = pair.Key,
                     AccountName = pair.Value.Name,
                     Description = Strings.StartingBalance,
@@ -421,7 +422,7 @@ namespace Manager.Query
                     Date = startDate.Value,
                     Transaction = pair.Key,
                     Type = ItemType.StartingBalance,
-                    Currency = pair.Value.Currency
+                    Currency = currency
                 });
             }
             // Entries dated before the start date stay in the list with a zero amount. Starting
