@@ -66,11 +66,17 @@ namespace Manager.Model
             return (Strings.ProductionOrder + " " + Reference).Trim();
         }
         /// <summary>
-        /// Only non-blank custom fields count; input items, output item, location and expense
+        /// The output item, an input line and non-blank custom fields count; location and expense
         /// accounts are not checked.
         /// </summary>
         public override bool Contains(Guid key)
         {
+            if (OutputInventoryItem == key)
+                return true;
+            if (InputItems != null)
+                foreach (var item in InputItems)
+                    if (item != null && item.InventoryItem == key)
+                        return true;
             if (CustomFields != null && CustomFields.ContainsKey(key) && !string.IsNullOrWhiteSpace(CustomFields[key]))
                 return true;
             return false;
