@@ -144,6 +144,9 @@ namespace Manager.Tests
 				invoice.DueDate = Day.AddDays(30);
 				Assert.Equal(Day.AddDays(30), invoice.GetDueDate());
 				Assert.Null(Post(data, new PurchaseInvoice { Lines = invoice.Lines }));
+
+				data.PutMany(Business, new Model.Object[] { new Model.BaseCurrency { Key = Serialization.BaseCurrency, Currency = Usd }, new Supplier { Key = Bob, Name = "Bob", Currency = Jpy } });
+				Assert.Equal(new[] { (Office, 116m), (Bob, -116m) }, Amounts(Post(data, new PurchaseInvoice { IssueDate = Day, From = Bob, Lines = new[] { new TransactionLine { Account = Office, Amount = 105, TaxCode = Vat } } })));
 			}
 		}
 
@@ -224,6 +227,7 @@ namespace Manager.Tests
 				var start = new DateTime(2026, 3, 1);
 				var data = Books(folder,
 					new BankAccount { Key = Guid.NewGuid(), Name = "Opening", StartingBalance = 500 },
+					new Model.BaseCurrency { Key = Serialization.BaseCurrency, Currency = Usd },
 					new Model.StartDate { Key = Serialization.StartDate, Date = start },
 					new BankReceipt { Key = Guid.NewGuid(), Date = Day, BankAccount = Bank, Payer = "Ann", Lines = new[] { new TransactionLine { Account = Sales, Amount = 100, TaxCode = Vat }, new TransactionLine { Amount = 1 } } },
 					new BankPayment { Key = Guid.NewGuid(), Date = Day, BankAccount = Bank, BankClearStatus = BankClearStatus.Cleared, BankClearDate = Day.AddDays(-3), Lines = new[] { new TransactionLine { Item = Widget, Amount = 40 } } },
@@ -243,7 +247,7 @@ namespace Manager.Tests
 					(BankTransactions.ItemType.StartingBalance, 500m, "Starting balance equity", BankClearStatus.Cleared),
 				}, items.Select(x => (x.Type, x.Amount, x.Category, x.Status)));
 				Assert.Equal(Day, items[1].ClearDate);
-				Assert.Equal(start, items[6].Date);
+				Assert.Equal((start, Usd), (items[6].Date, items[6].Currency.Value));
 			}
 		}
 
@@ -256,6 +260,7 @@ namespace Manager.Tests
 				Guid eve = Guid.NewGuid(), partner = Guid.NewGuid();
 				var data = Books(folder,
 					new CashAccount { Key = Guid.NewGuid(), Name = "Float", StartingBalance = 20 },
+					new Model.BaseCurrency { Key = Serialization.BaseCurrency, Currency = Usd },
 					new Model.StartDate { Key = Serialization.StartDate, Date = start },
 					new CashReceipt { Key = Guid.NewGuid(), Date = Day, CashAccount = Petty, Lines = new[] { new TransactionLine { Item = Gadget, Amount = 10, Qty = 3 } } },
 					new CashPayment { Key = Guid.NewGuid(), Date = Day, CashAccount = Till, Lines = new[] { new TransactionLine { Item = Paper, Amount = 4.5m, Qty = 3, TaxCode = Vat } } },
@@ -276,6 +281,7 @@ namespace Manager.Tests
 					(CashTransactions.ItemType.Transfer, 6m, "Cash on hand — Petty cash"),
 					(CashTransactions.ItemType.StartingBalance, 20m, "Starting balance equity"),
 				}, data.GetCashTransactions(Business).Select(x => (x.Type, x.Amount, x.Category)));
+				Assert.Equal(Usd, data.GetCashTransactions(Business).Last().Currency);
 				var accounts = data.GetAccounts(Business).ToDictionary(x => x.Key);
 				Assert.Equal(("Cash on hand", ControlAccountType.CashAccounts), (accounts[ChartOfAccounts.CashOnHand].Name, accounts[ChartOfAccounts.CashOnHand].ControlAccountType.Value));
 				Assert.Equal(("Owners", Strings.RoundingExpense, "Sales"), (accounts[ChartOfAccounts.CapitalAccounts].Name, accounts[ChartOfAccounts.RoundingExpense].Name, accounts[Sales].Name));

@@ -246,6 +246,8 @@ namespace Manager.Tests
 		{
 			var flat = new TaxCode { Name = "Flat", TaxRate = TaxRate.CustomRate, Rate = 20, HasFlatRate = true, FlatRate = 3, Account = Guid.NewGuid() };
 			Assert.Equal(Tuple.Create("Flat", flat.Account, 30m), flat.CalculatePayableTaxAmounts(1000, 2).Single());
+			flat.FlatRate = null;
+			Assert.Equal(200m, flat.CalculatePayableTaxAmounts(1000, 2).Single().Item3);
 			flat.HasFlatRate = false;
 			Assert.Equal(20m, flat.CalculatePayableTaxAmounts(120, 2).Single().Item3);
 
@@ -324,6 +326,7 @@ namespace Manager.Tests
 			Assert.Equal("For the period from 01/31/2026 to 02/28/2026", new TaxSummary { Key = saved, From = new DateTime(2026, 1, 31), To = new DateTime(2026, 2, 28) }.ToString());
 			Assert.Equal("For the period from 01/31/2026 to 02/28/2026", new WorkInProgressReport { Key = saved, From = new DateTime(2026, 1, 31), To = new DateTime(2026, 2, 28) }.ToString());
 			Assert.Equal(Strings.TaxReconciliation, new TaxReconciliation { Key = saved, Periods = new TaxReconciliation.Period[] { null } }.ToString());
+			Assert.Equal(Strings.TaxReconciliation, new TaxReconciliation { Key = saved }.ToString());
 			Assert.Equal(Strings.CashSummary, new CashSummary { Key = saved }.ToString());
 			Assert.Equal("Inventory Write-off", new InventoryWriteOff { Key = saved }.ToString());
 			Assert.Equal("Journal Entry J7", new JournalEntry { Key = saved, Reference = "J7" }.ToString());
@@ -348,6 +351,7 @@ namespace Manager.Tests
 
 			Assert.Equal(ChartOfAccountGroups.Liabilities, new BalanceSheetControlAccount { Key = ChartOfAccounts.EmployeeClearingAccount }.GetGroup());
 			Assert.Equal(ChartOfAccountGroups.Assets, new BalanceSheetControlAccount { Key = ChartOfAccounts.FixedAssetsAccumulatedDepreciation }.GetGroup());
+			Assert.Equal(ChartOfAccountGroups.Liabilities, new BalanceSheetControlAccount { Key = ChartOfAccounts.TaxLiability }.GetGroup());
 			Assert.Equal(mine, new BalanceSheetControlAccount { Key = ChartOfAccounts.AccountsPayable, Group = mine }.GetGroup());
 			Assert.Equal(ChartOfAccountGroups.Equity, new BalanceSheetControlAccount { Key = mine }.GetGroup());
 			Assert.Equal("1230 - Accumulated depreciation", new BalanceSheetControlAccount { Key = ChartOfAccounts.FixedAssetsAccumulatedDepreciation, Code = 1230, Name = "Accumulated depreciation" }.NameWithCode);
@@ -382,7 +386,7 @@ namespace Manager.Tests
 			Assert.True(new RecurringPurchaseInvoice { Lines = new[] { new TransactionLine { BillableExpenseCustomer = key } } }.Contains(key));
 			Assert.False(new RecurringJournalEntry { Lines = new[] { new TransactionLine { Disbursement = key } } }.Contains(key));
 			Assert.True(new NonInventoryItem { PurchaseAccount = key }.Contains(key));
-			Assert.False(new ProductionOrder { OutputInventoryItem = key }.Contains(key));
+			Assert.True(new ProductionOrder { OutputInventoryItem = key }.Contains(key));
 
 			var order = new ProductionOrder { OutputInventoryItem = key, InputItems = new[] { null, new ProductionOrder.Item { InventoryItem = key } } };
 			Assert.True(order.Replace(key, other));
@@ -390,6 +394,7 @@ namespace Manager.Tests
 			var writeOff = new InventoryWriteOff { Items = new[] { new InventoryWriteOff.Item { InventoryItem = other } } };
 			Assert.False(writeOff.Replace(key, other));
 			Assert.True(writeOff.Replace(other, key));
+			Assert.True(writeOff.Contains(key));
 			Assert.False(new Customer().Replace(key, other));
 		}
 
