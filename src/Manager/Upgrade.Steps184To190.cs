@@ -127,13 +127,13 @@ namespace Manager
 					newObjects.Add(obj);
 				}
 				obj.AmountsIncludeTax = sitid.Value;
-				var obj2 = newObjects.SingleOrDefault(x => x.Key == Serialization.SalesQuote) as SalesQuote;
-				if (obj2 == null)
+				var quote = newObjects.SingleOrDefault(x => x.Key == Serialization.SalesQuote) as SalesQuote;
+				if (quote == null)
 				{
-					obj2 = new SalesQuote { Key = Serialization.SalesQuote };
-					newObjects.Add(obj2);
+					quote = new SalesQuote { Key = Serialization.SalesQuote };
+					newObjects.Add(quote);
 				}
-				obj2.AmountsIncludeTax = sitid.Value;
+				quote.AmountsIncludeTax = sitid.Value;
 			}
 
 			// The purchase order setting only reaches the PurchaseOrder default object and no
