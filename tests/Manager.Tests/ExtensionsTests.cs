@@ -34,6 +34,10 @@ namespace Manager.Tests
 				+ row + row + row
 				+ "</table>",
 				report.ToString());
+
+			var accrual = new SriLanka.VatReturn();
+			accrual.GenerateFromTaxSummary("Acme", new DateTime(2026, 1, 1), new DateTime(2026, 3, 31), false, rows);
+			Assert.Contains(header + "Accrual basis</th>", accrual.ToString());
 		}
 
 		[Fact]

@@ -197,7 +197,8 @@ namespace Manager.Tests
 					new Supplier { Key = Guid.NewGuid(), Name = "Owed", StartingBalance = -40 },
 					new SalesInvoice { Key = Guid.NewGuid(), IssueDate = start.AddDays(-5), To = Ann, ConversionBalance = 40, Lines = new[] { new TransactionLine { Amount = 10, Qty = 3, Discount = 10, DiscountAmount = 2, TaxCode = Vat } } },
 					new SalesInvoice { Key = Guid.NewGuid(), IssueDate = start, To = Ann, Lines = new[] { new TransactionLine { Amount = 10 } } },
-					new BankReceipt { Key = Guid.NewGuid(), Date = start.AddDays(-1), BankAccount = Bank, Lines = new[] { new TransactionLine { Amount = 0.333m, Qty = 3 } } },
+					new BankReceipt { Key = Guid.NewGuid(), Date = start.AddDays(-1), BankAccount = Bank, Lines = new[] { new TransactionLine { Amount = 0.333m, Qty = 3 }, new TransactionLine { Amount = 100, TaxCode = Vat } } },
+					new BankPayment { Key = Guid.NewGuid(), Date = start.AddDays(-1), BankAccount = Bank, Lines = new[] { new TransactionLine { Amount = 50, TaxCode = Vat } } },
 					new BankPayment { Key = Guid.NewGuid(), Date = start.AddDays(-1), BankAccount = Bank, BankClearStatus = BankClearStatus.Cleared, BankClearDate = start.AddDays(-1), Lines = new[] { new TransactionLine { Amount = 7 } } },
 					new InventoryItem { Key = Guid.NewGuid(), Name = "Stock", StartingBalanceQty = 4, StartingBalanceCost = 12.345m },
 					new BalanceSheetControlAccount { Key = ChartOfAccounts.TaxLiability, StartingBalance = 30, StartingBalanceType = StartingBalanceType.Credit },
@@ -210,7 +211,7 @@ namespace Manager.Tests
 				Assert.Equal(new[]
 				{
 					(TransactionType.GeneralLedgerAccountOpeningBalance, -500m), (TransactionType.BankAccountOpeningBalance, 1000m),
-					(TransactionType.BankReceipt, 1m), (TransactionType.CustomerAdvancePaymentsOpeningBalance, -100m),
+					(TransactionType.BankReceipt, 111m), (TransactionType.BankPayment, -55m), (TransactionType.CustomerAdvancePaymentsOpeningBalance, -100m),
 					(TransactionType.SupplierAdvancePaymentsOpeningBalance, 0m), (TransactionType.SalesInvoice, 27.5m),
 					(TransactionType.AccountsReceivableOpeningBalance, -40m), (TransactionType.InventoryItemOpeningBalance, 49.38m),
 					(TransactionType.ControlAccountOpeningBalance, -30m)
@@ -321,14 +322,14 @@ namespace Manager.Tests
 					new BillableExpense { Key = invoiced, Status = DisbursementStatus.Invoiced, SalesInvoice = invoice },
 					new BillableExpense { Key = writtenOff, Status = DisbursementStatus.WrittenOff, WriteOffDate = Day },
 					new BillableExpense { Key = open, Status = DisbursementStatus.Invoiced, SalesInvoice = Guid.NewGuid() },
-					new JournalEntry { Key = Guid.NewGuid(), Date = Day, Lines = new[] { new TransactionLine { Account = ChartOfAccounts.BillableExpensesAssetAccount, Debit = 7, Disbursement = open } } });
+					new JournalEntry { Key = Guid.NewGuid(), Date = Day, Lines = new[] { new TransactionLine { Account = ChartOfAccounts.BillableExpensesAssetAccount, Debit = 7, Disbursement = open, BillableExpenseCustomer = Ann } } });
 
 				var items = data.GetDisbursements(Business).ToDictionary(x => x.Key);
 				Assert.Equal(4, items.Count);
 				Assert.Equal((120m, Disbursements.ItemStatus.Invoiced, Disbursements.TransactionType.BankPayment), (items[invoiced].Amount, items[invoiced].Status, items[invoiced].TransactionType));
 				Assert.Equal((60m, Disbursements.ItemStatus.WrittenOff), (items[writtenOff].Amount, items[writtenOff].Status));
 				Assert.Equal((23m, Disbursements.ItemStatus.Uninvoiced), (items[proposed].Amount, items[proposed].Status));
-				Assert.Equal((7m, Disbursements.ItemStatus.Uninvoiced, Disbursements.TransactionType.JournalEntry), (items[open].Amount, items[open].Status, items[open].TransactionType));
+				Assert.Equal((7m, Disbursements.ItemStatus.Uninvoiced, Disbursements.TransactionType.JournalEntry, "Ann"), (items[open].Amount, items[open].Status, items[open].TransactionType, items[open].CustomerName));
 				var first = items[invoiced];
 				Assert.Equal((Usd, Ann, "Ann", "Project X", "Taxi Co - Taxi", payment.Key), (first.Currency.Value, first.CustomerKey.Value, first.CustomerName, first.TrackingCodeName, first.Description, first.Transaction));
 

@@ -352,6 +352,7 @@ namespace Manager.Tests
 			Assert.Equal(ChartOfAccountGroups.Liabilities, new BalanceSheetControlAccount { Key = ChartOfAccounts.EmployeeClearingAccount }.GetGroup());
 			Assert.Equal(ChartOfAccountGroups.Assets, new BalanceSheetControlAccount { Key = ChartOfAccounts.FixedAssetsAccumulatedDepreciation }.GetGroup());
 			Assert.Equal(ChartOfAccountGroups.Liabilities, new BalanceSheetControlAccount { Key = ChartOfAccounts.TaxLiability }.GetGroup());
+			Assert.Equal(ChartOfAccountGroups.Liabilities, new BalanceSheetControlAccount { Key = ChartOfAccounts.ExpenseClaims }.GetGroup());
 			Assert.Equal(mine, new BalanceSheetControlAccount { Key = ChartOfAccounts.AccountsPayable, Group = mine }.GetGroup());
 			Assert.Equal(ChartOfAccountGroups.Equity, new BalanceSheetControlAccount { Key = mine }.GetGroup());
 			Assert.Equal("1230 - Accumulated depreciation", new BalanceSheetControlAccount { Key = ChartOfAccounts.FixedAssetsAccumulatedDepreciation, Code = 1230, Name = "Accumulated depreciation" }.NameWithCode);
@@ -386,6 +387,7 @@ namespace Manager.Tests
 			Assert.True(new RecurringPurchaseInvoice { Lines = new[] { new TransactionLine { BillableExpenseCustomer = key } } }.Contains(key));
 			Assert.False(new RecurringJournalEntry { Lines = new[] { new TransactionLine { Disbursement = key } } }.Contains(key));
 			Assert.True(new NonInventoryItem { PurchaseAccount = key }.Contains(key));
+			Assert.True(new InventoryItem { CustomIncomeAccount = true, IncomeAccount = key }.Contains(key));
 			Assert.True(new ProductionOrder { OutputInventoryItem = key }.Contains(key));
 
 			var order = new ProductionOrder { OutputInventoryItem = key, InputItems = new[] { null, new ProductionOrder.Item { InventoryItem = key } } };

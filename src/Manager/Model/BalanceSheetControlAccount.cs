@@ -106,7 +106,7 @@ namespace Manager.Model
             }
             if (this.Key == ChartOfAccounts.ExpenseClaims)
             {
-                return ChartOfAccountGroups.Assets;
+                return ChartOfAccountGroups.Liabilities;
             }
             if (this.Key == ChartOfAccounts.FixedAssets)
             {

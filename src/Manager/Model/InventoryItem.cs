@@ -119,8 +119,8 @@ namespace Manager.Model
         }
         public override bool Contains(Guid key)
         {
-            // Only the expense account and non-blank custom fields count as references here.
-            if (ExpenseAccount == key)
+            // The expense and income accounts and non-blank custom fields count as references here.
+            if (ExpenseAccount == key || IncomeAccount == key)
                 return true;
             if (CustomFields != null && CustomFields.ContainsKey(key) && !string.IsNullOrWhiteSpace(CustomFields[key]))
                 return true;

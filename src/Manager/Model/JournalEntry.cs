@@ -119,6 +119,7 @@ namespace Manager.Model
                         Type = TransactionType.JournalEntry,
                         Key = this.Key,
                         Disbursement = line.Disbursement,
+                        BillableExpenseCustomer = line.BillableExpenseCustomer,
                         Qty = line.Qty,
                         TransactionAmount = context.Round(_amount, Currency),
                         TransactionCurrency = Currency,

@@ -144,12 +144,13 @@ namespace Manager.Model
 				select x)
 			{
 				Guid? currency = context.BankAccounts[receipt.BankAccount.Value].Currency;
+				int decimalDigits = Currencies.GetDecimalDigits(currency);
 				decimal total = 0m;
 				// Each line is Amount times Qty, with no Qty meaning the Amount alone. Each line
 				// is rounded in the bank account's currency before summing, so the total matches
 				// the sum of the shown line totals. For example, lines of 0.333 x 3 and 1.005 give
 				// 1.00 + 1.01 (or 1.00, depending on the rounding mode) rather than one rounded
-				// total.
+				// total. Tax is added on top when the amounts exclude tax, as for invoices below.
 				foreach (TransactionLine line in receipt.Lines)
 				{
 					decimal amount = line.Amount;
@@ -158,6 +159,10 @@ namespace Manager.Model
 						amount *= line.Qty.Value;
 					}
 					amount = context.Round(amount, currency);
+					if (!receipt.AmountsIncludeTax && line.TaxCode.HasValue && context.TaxCodes.ContainsKey(line.TaxCode.Value))
+					{
+						amount += context.TaxCodes[line.TaxCode.Value].CalculateTaxAmounts(amount, decimalDigits, false).Sum(x => x.Amount);
+					}
 					total += amount;
 				}
 				list.Add(new Transaction
@@ -191,6 +196,7 @@ namespace Manager.Model
 				select x)
 			{
 				Guid? currency = context.BankAccounts[payment.BankAccount.Value].Currency;
+				int decimalDigits = Currencies.GetDecimalDigits(currency);
 				decimal total = 0m;
 				foreach (TransactionLine line in payment.Lines)
 				{
@@ -200,6 +206,10 @@ namespace Manager.Model
 						amount *= line.Qty.Value;
 					}
 					amount = context.Round(amount, currency);
+					if (!payment.AmountsIncludeTax && line.TaxCode.HasValue && context.TaxCodes.ContainsKey(line.TaxCode.Value))
+					{
+						amount += context.TaxCodes[line.TaxCode.Value].CalculateTaxAmounts(amount, decimalDigits, false).Sum(x => x.Amount);
+					}
 					total += amount;
 				}
 				// A payment reduces the bank balance, so the sign is reversed compared with

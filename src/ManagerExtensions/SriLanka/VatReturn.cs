@@ -44,7 +44,7 @@ namespace ManagerExtensions.SriLanka
 					using (Th(style: "font-weight: bold; font-size: 16px; text-align: center; padding-bottom: 10px", colSpan: 4))
 					{
 						if (isCashBasis) Write("Cash basis");
-						if (!isCashBasis) Write("Acrual basis");
+						if (!isCashBasis) Write("Accrual basis");
 					}
 				using (Tr(null, "line"))
 					using (Th(null, "section", colSpan: 4))
