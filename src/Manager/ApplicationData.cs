@@ -213,8 +213,9 @@ namespace Manager
 					// the cache instead of loading again; the lock is reentrant.
 					Upgrade.Process (this, entityId);
 				}
+				lock (entityObjects [entityId])
+					return entityObjects [entityId].Values.ToArray ();
 			}
-			return entityObjects [entityId].Values.ToArray ();
 		}
 
 		public void Put (Guid entityId, Model.Object o)
@@ -226,7 +227,10 @@ namespace Manager
 		{
 			// This makes sure the entity's cache exists before it is locked and updated.
 			Get (entityId);
-			lock (entityObjects [entityId])
+			Dictionary<Guid, Model.Object> entity;
+			lock (entityObjects)
+				entity = entityObjects [entityId];
+			lock (entity)
 			{
 				var now = DateTime.UtcNow;
 
@@ -281,10 +285,10 @@ namespace Manager
 						o.Key = i.Key;
 						o.Timestamp = i.Timestamp;
 
-						if (entityObjects [entityId].ContainsKey (i.Key))
-							entityObjects [entityId][i.Key] = o;
+						if (entity.ContainsKey (i.Key))
+							entity [i.Key] = o;
 						else
-							entityObjects [entityId].Add (i.Key, o);
+							entity.Add (i.Key, o);
 					}
 				}
 				// The hash changes even when BaseDirectory is null and nothing was written.
@@ -303,13 +307,16 @@ namespace Manager
 		public void Remove (Guid entityId, Guid objectId)
 		{
 			Get (entityId);
-			lock (entityObjects [entityId])
+			Dictionary<Guid, Model.Object> entity;
+			lock (entityObjects)
+				entity = entityObjects [entityId];
+			lock (entity)
 			{
 				if (BaseDirectory != null)
                    using (var connection = SQLiteConnection (entityId))
 				       connection.Delete <Object>(objectId);
 
-				entityObjects [entityId].Remove (objectId);
+				entity.Remove (objectId);
 				InvalidateHash (entityId);
 			}
 		}
@@ -317,7 +324,10 @@ namespace Manager
 		public void Vacuum (Guid entityId)
 		{
 			Get (entityId);
-			lock (entityObjects [entityId])
+			Dictionary<Guid, Model.Object> entity;
+			lock (entityObjects)
+				entity = entityObjects [entityId];
+			lock (entity)
 			{
 				if (BaseDirectory != null)
 				{
@@ -348,8 +358,8 @@ namespace Manager
 			{
 				if (!entityHashes.ContainsKey (entityId))
 					entityHashes.Add (entityId, Guid.NewGuid ());
+				return entityHashes [entityId];
 			}
-			return entityHashes [entityId];
 		}
 
 		public string GetBusinessName (Guid entityId)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Manager.Globalization;
 using Manager.Model;
 using Manager.Model.Enums;
@@ -62,6 +63,12 @@ namespace Manager.Tests
 			data.Remove(Business, customer.Key);
 			Assert.NotEqual(hash, data.GetHash(Business));
 			Assert.Empty(data.Get(Business).OfType<Customer>());
+
+			// Get copies the records while another thread puts more.
+			var writer = Task.Run(() => { for (var i = 0; i < 3000; i++) data.Put(Business, new Customer { Name = "C" }); });
+			while (!writer.IsCompleted)
+				Assert.DoesNotContain(null, data.Get(Business));
+			writer.Wait();
 		}
 
 		[Fact]
