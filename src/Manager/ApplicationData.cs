@@ -157,6 +157,7 @@ namespace Manager
 		/// </summary>
 		public Model.Object[] Get (Guid entityId)
 		{
+			Dictionary<Guid, Model.Object> cache;
 			lock (entityObjects) {
 				if (!entityObjects.ContainsKey (entityId))
 				{
@@ -213,9 +214,10 @@ namespace Manager
 					// the cache instead of loading again; the lock is reentrant.
 					Upgrade.Process (this, entityId);
 				}
-				lock (entityObjects [entityId])
-					return entityObjects [entityId].Values.ToArray ();
+				cache = entityObjects [entityId];
 			}
+			lock (cache)
+				return cache.Values.ToArray ();
 		}
 
 		public void Put (Guid entityId, Model.Object o)
@@ -227,10 +229,10 @@ namespace Manager
 		{
 			// This makes sure the entity's cache exists before it is locked and updated.
 			Get (entityId);
-			Dictionary<Guid, Model.Object> entity;
+			Dictionary<Guid, Model.Object> cache;
 			lock (entityObjects)
-				entity = entityObjects [entityId];
-			lock (entity)
+				cache = entityObjects [entityId];
+			lock (cache)
 			{
 				var now = DateTime.UtcNow;
 
@@ -285,10 +287,10 @@ namespace Manager
 						o.Key = i.Key;
 						o.Timestamp = i.Timestamp;
 
-						if (entity.ContainsKey (i.Key))
-							entity [i.Key] = o;
+						if (cache.ContainsKey (i.Key))
+							cache [i.Key] = o;
 						else
-							entity.Add (i.Key, o);
+							cache.Add (i.Key, o);
 					}
 				}
 				// The hash changes even when BaseDirectory is null and nothing was written.
@@ -307,16 +309,16 @@ namespace Manager
 		public void Remove (Guid entityId, Guid objectId)
 		{
 			Get (entityId);
-			Dictionary<Guid, Model.Object> entity;
+			Dictionary<Guid, Model.Object> cache;
 			lock (entityObjects)
-				entity = entityObjects [entityId];
-			lock (entity)
+				cache = entityObjects [entityId];
+			lock (cache)
 			{
 				if (BaseDirectory != null)
                    using (var connection = SQLiteConnection (entityId))
 				       connection.Delete <Object>(objectId);
 
-				entity.Remove (objectId);
+				cache.Remove (objectId);
 				InvalidateHash (entityId);
 			}
 		}
@@ -324,10 +326,10 @@ namespace Manager
 		public void Vacuum (Guid entityId)
 		{
 			Get (entityId);
-			Dictionary<Guid, Model.Object> entity;
+			Dictionary<Guid, Model.Object> cache;
 			lock (entityObjects)
-				entity = entityObjects [entityId];
-			lock (entity)
+				cache = entityObjects [entityId];
+			lock (cache)
 			{
 				if (BaseDirectory != null)
 				{
